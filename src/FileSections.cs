@@ -1,0 +1,11 @@
+namespace ZalveLix
+{
+    public enum FileSections
+    {
+        DoseName,
+        Thumbnail,
+        Description,
+        AudioData,
+        AuthData
+    }
+}

@@ -1,0 +1,13 @@
+namespace ZalveLix
+{
+    public enum ParsingResult
+    {
+        NotLoaded = -1,
+        Successful,
+        Corrupted,
+        FileNotFound,
+        AccessDenied,
+        NotAuthorized,
+        InvalidThumbnail
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZalveLix
+{
+    public enum PlaybackState
+    {
+        Unknown = -1,
+        Stopped,
+        Playing,
+        Paused
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZalveLix
+{
+    public enum SectionsCount : int
+    {
+        FreeFileSectionsCount = 4,
+        AuthFileSectionsCount = 5
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalveLix
+{
+    public enum StopResult
+    {
+        Cancelled,
+        Paused,
+        Stopped
+    }
+}

@@ -1,0 +1,26 @@
+namespace ZalveLix {
+    using System.Windows;
+    using System.Windows.Controls;
+    using ZalveLix.Utility;
+    using System.Windows.Media.Animation;
+
+    public enum StopResult {
+        Cancelled,
+        Pause,
+        Stop
+    }
+
+    public partial class StopWindow : Window {
+        public StopResult Result { get; private set; }
+
+        public StopWindow() {
+            InitializeComponent();
+            Result = StopResult.Cancelled;
+        }
+
+        void OnModeSelected(object sender, RoutedEventArgs e) {
+            Result = (sender == stopButton) ? StopResult.Stop : StopResult.Pause;
+            Close();
+        }
+    }
+}

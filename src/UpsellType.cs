@@ -1,0 +1,11 @@
+namespace ZalveLix
+{
+    public enum UpsellType
+	{
+        DisableAd,
+		ExportMP3,
+		BgMusic,
+        Skins,
+        Visuals
+	}
+}

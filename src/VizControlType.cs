@@ -1,0 +1,12 @@
+namespace ZalveLix
+{
+    public enum VizControlType
+	{
+        None = -1,
+		GlowingSphere,
+		Raindrops,
+		PixelLights,
+		MagicWand,
+        Cubic
+	}
+}
