@@ -4,12 +4,6 @@ namespace ZalveLix {
     using ZalveLix.Utility;
     using System.Windows.Media.Animation;
 
-    public enum StopResult {
-        Cancelled,
-        Pause,
-        Stop
-    }
-
     public partial class StopWindow : Window {
         public StopResult Result { get; private set; }
 
@@ -19,7 +13,7 @@ namespace ZalveLix {
         }
 
         void OnModeSelected(object sender, RoutedEventArgs e) {
-            Result = (sender == stopButton) ? StopResult.Stop : StopResult.Pause;
+            Result = (sender == stopButton) ? StopResult.Stopped : StopResult.Paused;
             Close();
         }
     }

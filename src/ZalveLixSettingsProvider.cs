@@ -4,6 +4,8 @@ using System.IO;
 using System.Xml;
 using ZalveLix.Utility;
 
+namespace ZalveLix;
+
 /// <summary>
 /// Settings provider that keeps the application settings in an XML file in the config folder.
 /// </summary>

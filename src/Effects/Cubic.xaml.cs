@@ -5,7 +5,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Media3D;
 using ZalveLix.Effects;
-using ZalveLix.Themes;
 
 namespace ZalveLix.Effects
 {
