@@ -132,7 +132,7 @@ namespace ZalveLix.Properties {
             }
         }
         
-        [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<CachedNews xmlns:xsi=\"http://www.w3.org" +
+        [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<CachedNews xmlns:xsi=\"http://www.w3.org" +
             "/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />")]
         [global::System.Configuration.SettingsProviderAttribute(typeof(ZalveLix.ZalveLixSettingsProvider))]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
