@@ -168,7 +168,7 @@ public class ZalveLixSettingsProvider : SettingsProvider
 
     private void WriteProperty(XmlNode targetNode, SettingsPropertyValue property)
     {
-        string value = property.SerializedValue.ToString();
+        string value = property.SerializedValue?.ToString() ?? String.Empty;
 
         switch (property.Property.SerializeAs)
         {

@@ -51,5 +51,20 @@ namespace ZalveLix.Tests
 
             Assert.Equal(5.0, new Settings().DoseVolume);
         }
+
+        [Fact]
+        public void ANullValueIsSavedAsEmptyWithTheOthers()
+        {
+            File.Delete(ConfigFile);
+
+            var settings = new Settings();
+            settings.SelectedSkin = null;
+            settings.DoseVolume = 7;
+            settings.Save();
+
+            var read = new Settings();
+            Assert.Equal("", read.SelectedSkin);
+            Assert.Equal(7.0, read.DoseVolume);
+        }
     }
 }
