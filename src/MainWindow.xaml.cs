@@ -82,7 +82,7 @@ namespace ZalveLix
             if (this._viz != null)
                 this._viz.Stop();
 
-            this._viz = (VizControlType)this.vizChoice.SelectedItem == VizControlType.MagicWand ? (VizControl)new MagicWand() : new Cubic();
+            this._viz = (VizControlType)this.vizChoice.SelectedItem == VizControlType.MagicWand ? new MagicWand() : new Cubic();
             this.vizHost.Child = this._viz;
             if (this._state == PlaybackState.Playing)
                 this._viz.Start();
